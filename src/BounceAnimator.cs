@@ -3,6 +3,10 @@ using UnityEngine.Animations;
 
 public partial class BounceAnimator : MonoBehaviour
 {
+    public GameObject conductor;
+    public Animator animator;
+    public float bounceSpeed, fadeSpeed;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -4,6 +4,10 @@ public partial class Conductor : MonoBehaviour
 {
     //Song info
     public float bpm = 150;
+    public float crotchet, offset = offsetstatic, songposition, dsptimesong, lastbeat, nextbeattime, nextbartime;
+    public int crotchetsperbar, beatnumber, barnumber;
+    public AudioSource audio;
+    public GameObject sprite, approachArrow, scroller;
 
     //Sync settings;
     static float offsetstatic = 0.4f;
@@ -53,6 +57,7 @@ public partial class Conductor : MonoBehaviour
             beatnumber++;
             approachArrow.GetComponent<BounceAnimator>().bounce();
             scroller.GetComponent<ScrollAnimator>().animate();
+            sprite.GetComponent<PulseAnimator>().animate();
             // True only on beat 1 of a bar, so the fade runs once per bar.
             if (beatnumber % crotchetsperbar == 1)
             {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class Flash : MonoBehaviour
 {
+    public bool flash;
+    public SpriteRenderer hold;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -13,8 +16,7 @@ public partial class Flash : MonoBehaviour
     {
         flicker();
 
-        // GetKey is true every held frame, so Play restarts the sound each frame.
-        if (Input.GetKey("space"))
+        if (Input.GetKeyDown("space"))
         {
             GetComponent<AudioSource>().Play();
         }
@@ -22,12 +24,14 @@ public partial class Flash : MonoBehaviour
 
     void flicker()
     {
-        // The red tint is overwritten by white in the same call, so the sprite shows white each
-        // frame.
         if (flash)
         {
             hold.color = Color.red;
+            flash = false;
         }
-        hold.color = Color.white;
+        else
+        {
+            hold.color = Color.white;
+        }
     }
 }

@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class ScrollAnimator : MonoBehaviour
 {
+    public GameObject conductor;
+    public Animator animator;
+    public float playbackSpeed;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -2,19 +2,21 @@ using UnityEngine;
 
 public partial class SongEngine : MonoBehaviour
 {
+    public Conductor main;
+    public Flash test;
+    public float lastbeat;
+
     // Start is called before the first frame update
     void Start()
     {
-        main = new Conductor();
-        test = new Flash();
+        main = GameObject.Find("Audio Source").GetComponent<Conductor>();
+        test = GameObject.Find("Circle").GetComponent<Flash>();
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Compares against crotchet × beatnumber, which ignores bars, unlike the Conductor's
-        // check.
-        if (main.songposition >= main.crotchet * main.beatnumber)
+        if (main.songposition >= lastbeat + main.crotchet)
         {
             test.flash = true;
             lastbeat += main.crotchet;

@@ -42,8 +42,8 @@ public partial class Conductor : MonoBehaviour
         // offset.
         songposition = (float)(AudioSettings.dspTime - dsptimesong) - offset;
 
-        // Next beat falls at crotchet × (4 × bar + beat); the 4 assumes four beats per bar.
-        if (songposition >= (crotchet * (4 * barnumber + beatnumber)))
+        // Next beat falls at crotchet × (crotchetsperbar × bar + beat).
+        if (songposition >= (crotchet * (crotchetsperbar * barnumber + beatnumber)))
         {
             lastbeat += crotchet;
             nextbeattime = lastbeat + crotchet;
@@ -52,7 +52,7 @@ public partial class Conductor : MonoBehaviour
                 // Reset to 0 so the increment below makes it 1, the first beat of the new bar.
                 beatnumber = 0;
                 barnumber++;
-                nextbartime = lastbeat + 4 * crotchet;
+                nextbartime = lastbeat + crotchetsperbar * crotchet;
             }
             beatnumber++;
             approachArrow.GetComponent<BounceAnimator>().bounce();

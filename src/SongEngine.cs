@@ -3,14 +3,14 @@ using UnityEngine;
 public partial class SongEngine : MonoBehaviour
 {
     public Conductor main;
-    public Flash test;
+    public Flash circle;
     public float lastbeat;
 
     // Start is called before the first frame update
     void Start()
     {
         main = GameObject.Find("Audio Source").GetComponent<Conductor>();
-        test = GameObject.Find("Circle").GetComponent<Flash>();
+        circle = GameObject.Find("Circle").GetComponent<Flash>();
     }
 
     // Update is called once per frame
@@ -18,7 +18,7 @@ public partial class SongEngine : MonoBehaviour
     {
         if (main.songposition >= lastbeat + main.crotchet)
         {
-            test.flash = true;
+            circle.flash = true;
             lastbeat += main.crotchet;
         }
     }

@@ -3,12 +3,12 @@ using UnityEngine;
 public partial class Flash : MonoBehaviour
 {
     public bool flash;
-    public SpriteRenderer hold;
+    public SpriteRenderer spriteRenderer;
 
     // Start is called before the first frame update
     void Start()
     {
-        hold = GetComponent<SpriteRenderer>();
+        spriteRenderer = GetComponent<SpriteRenderer>();
     }
 
     // Update is called once per frame
@@ -26,12 +26,12 @@ public partial class Flash : MonoBehaviour
     {
         if (flash)
         {
-            hold.color = Color.red;
+            spriteRenderer.color = Color.red;
             flash = false;
         }
         else
         {
-            hold.color = Color.white;
+            spriteRenderer.color = Color.white;
         }
     }
 }
